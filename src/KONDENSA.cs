@@ -126,6 +126,11 @@ namespace CapacitorMeter
 				CapacitorMeter.d.l.ai();
 			}
 		}
+		public static void Main()
+		{
+			Initialize();
+			RunMeasurement();
+		}
 	}
 }
 namespace PABCSystem
