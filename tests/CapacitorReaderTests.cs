@@ -28,7 +28,7 @@ public class CapacitorReaderTests
 	{
 		string output = Run("473\n 100\n 106\n\u001b");
 		Assert.Contains("Введите код конденсатора: ", output);
-		Assert.Contains("    47000pF        47nF     0.047uF  0.00005mF\n", output);
+		Assert.Contains("    47000pF        47nF     0.047uF  0.000047mF\n", output);
 		Assert.Contains("       10pF     0.010nF   0.00001uF  0.00000001mF\n", output);
 		Assert.Contains("!!!ПРЕДЕЛ ИЗМЕРЕНИЙ!!!\n 10000000pF     10000nF        10uF  0.01mF\n", output);
 	}
