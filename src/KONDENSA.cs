@@ -99,8 +99,11 @@ namespace CapacitorMeter
 				if (CodeUnits > 5) PABCSystem.PABCSystem.writeln((object)"!!!ПРЕДЕЛ ИЗМЕРЕНИЙ!!!");
 				// When the second digit is non-zero, as in 47, one more micro and milli decimal
 				// keeps it visible, so 0.047 uF shows with 3 places and 0.000047 mF with 6.
-				if (CodeTens % 10 != 0) MicroDecimals = MicroDecimals + 1;
-				if (CodeTens % 10 != 0) MilliDecimals = MilliDecimals + 1;
+				if (CodeTens % 10 != 0)
+				{
+					MicroDecimals = MicroDecimals + 1;
+					MilliDecimals = MilliDecimals + 1;
+				}
 				
 				Array.Resize(ref DisplayLines, 8);
 				DisplayLines[0] = PABCSystem.PABCSystem.FormatValue(PicoValue, 9, 0);
