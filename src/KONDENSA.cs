@@ -32,11 +32,11 @@ namespace CapacitorMeter
 		public static void RunMeasurement()
 		{
 			CRT.CRT.ClrScr();
-			PABCSystem.PABCSystem.writeln((object)"\"KOHДEHCATOP\" schematics.example");
-			PABCSystem.PABCSystem.writeln((object)"");
+			PABCSystem.PABCSystem.writeln("\"KOHДEHCATOP\" schematics.example");
+			PABCSystem.PABCSystem.writeln("");
 			do
 			{
-				PABCSystem.PABCSystem.write((object)"Введите код конденсатора: ");
+				PABCSystem.PABCSystem.write("Введите код конденсатора: ");
 				PABCSystem.PABCSystem.read(ref InputCode);
 				PABCSystem.PABCSystem.readln();
 				// Codes below 100 are rejected and the break leaves the do-while, so the program
@@ -44,7 +44,7 @@ namespace CapacitorMeter
 				CodeOffset = InputCode - 100;
 				if (CodeOffset < 0)
 				{
-					PABCSystem.PABCSystem.writeln((object)"Введен не верный код!");
+					PABCSystem.PABCSystem.writeln("Введен не верный код!");
 					PABCSystem.PABCSystem.readln();
 					break;
 				}
@@ -96,7 +96,7 @@ namespace CapacitorMeter
 				if (NanoDecimals < 0) NanoDecimals = 0;
 				if (MicroDecimals < 0) MicroDecimals = 0;
 				if (MilliDecimals < 0) MilliDecimals = 0;
-				if (CodeUnits > 5) PABCSystem.PABCSystem.writeln((object)"!!!ПРЕДЕЛ ИЗМЕРЕНИЙ!!!");
+				if (CodeUnits > 5) PABCSystem.PABCSystem.writeln("!!!ПРЕДЕЛ ИЗМЕРЕНИЙ!!!");
 				// When the second digit is non-zero, as in 47, one more micro and milli decimal
 				// keeps it visible, so 0.047 uF shows with 3 places and 0.000047 mF with 6.
 				if (CodeTens % 10 != 0)
@@ -115,8 +115,8 @@ namespace CapacitorMeter
 				DisplayLines[6] = PABCSystem.PABCSystem.FormatValue(MilliValue, 3, MilliDecimals);
 				DisplayLines[7] = "mF";
 				PABCSystem.PABCSystem.writeln(DisplayLines);
-				PABCSystem.PABCSystem.writeln((object)"----------------");
-				PABCSystem.PABCSystem.writeln((object)"Press any key to continue or ESC to EXIT");
+				PABCSystem.PABCSystem.writeln("----------------");
+				PABCSystem.PABCSystem.writeln("Press any key to continue or ESC to EXIT");
 			} while (!(CRT.CRT.ReadKey() == '\u001b'));
 		}
 		public static void Initialize()
