@@ -67,10 +67,9 @@ namespace CapacitorMeter
 					MicroValue = NanoValue / 1000.0;
 					MilliValue = MicroValue / 1000.0;
 				}
-				int exponent = CodeUnits;
 				{
 					StepIndex = 1;
-					int upperBound = exponent;
+					int upperBound = CodeUnits;
 					// The loop runs once per multiplier step and only when CodeUnits is at least
 					// 1.
 					if (StepIndex <= upperBound)
