@@ -125,8 +125,8 @@ namespace CapacitorMeter
 			{
 				IsInitialized = true;
 				PABCSystem.PABCSystem.IsConsoleApplication = true;
-				CapacitorMeter.e.h.ag();
-				CapacitorMeter.d.l.ai();
+				CapacitorMeter.SystemUnit.Start();
+				CapacitorMeter.CrtUnit.Start();
 			}
 		}
 		public static void Main()

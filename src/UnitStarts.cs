@@ -2,24 +2,21 @@ using System;
 using System.Globalization;
 using System.Text;
 
-namespace CapacitorMeter.e
+namespace CapacitorMeter
 {
 	// Start of the system unit: numbers are written with a decimal point in any locale.
-	public class h
+	public class SystemUnit
 	{
-		public static void ag()
+		public static void Start()
 		{
 			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		}
 	}
-}
-namespace CapacitorMeter.d
-{
 	// Start of the CRT unit: the console writes UTF-8.
-	public class l
+	public class CrtUnit
 	{
-		public static void ai()
+		public static void Start()
 		{
 			Console.OutputEncoding = Encoding.UTF8;
 		}
